@@ -115,13 +115,13 @@ namespace Ch5_Turkey_Hunts
 			// 
 			// cboState
 			// 
-			this.cboState.DataSource = this.DsStates1;
-			this.cboState.DisplayMember = "States.StateName";
+			this.cboState.DataSource = this.DsStates1.Tables["States"];
+			this.cboState.DisplayMember = "StateName";
 			this.cboState.Location = new System.Drawing.Point(56, 16);
 			this.cboState.Name = "cboState";
 			this.cboState.Size = new System.Drawing.Size(104, 21);
 			this.cboState.TabIndex = 2;
-			this.cboState.ValueMember = "States.State";
+			this.cboState.ValueMember = "State";
 			// 
 			// DsStates1
 			// 
@@ -1200,6 +1200,10 @@ namespace Ch5_Turkey_Hunts
 			this.DisableUpdates();
 			this.DisableNavigation();
 
+			// Follow the position of the hunt records
+			this.HuntBinder = this.BindingContext[this.DsHunts1, "Hunts"];
+			this.HuntBinder.PositionChanged += new System.EventHandler(this.Position_Changed);
+
 			// Simulate position event to indicate position change
 			this.Position_Changed(RuntimeHelpers.GetObjectValue(sender), e);
 		}
@@ -1246,6 +1250,20 @@ namespace Ch5_Turkey_Hunts
 
 		private void Position_Changed(object sender, System.EventArgs e)
 		{
+			// Show the current record and the count
+			if (this.HuntBinder.Count == 0)
+			{
+				// No hunt: empty fields
+				this.lblRecordInfo.Text = "No records";
+				this.txtDate.Text = "";
+				this.txtHost.Text = "";
+				this.cboTurkey.SelectedIndex = -1;
+				this.chkOutfitter.Checked = false;
+			}
+			else
+			{
+				this.lblRecordInfo.Text = "Record " + (this.HuntBinder.Position + 1) + " of " + this.HuntBinder.Count;
+			}
 		}
 
 		private void mnuFileExit_Click(object sender, System.EventArgs e)
@@ -1356,6 +1374,8 @@ namespace Ch5_Turkey_Hunts
 				this.btnDelete.Enabled = false;
 				this.btnSave.Enabled = true;
 				this.HuntBinder.AddNew();
+				// The new hunt belongs to the state whose hunts are shown
+				((DataRowView)this.HuntBinder.Current)["State"] = this.daHunts.SelectCommand.Parameters["State"].Value;
 				this.btnAdd.Text = "&Cancel";
 				// Set focus to the date
 				this.txtDate.Focus();
@@ -1370,6 +1390,7 @@ namespace Ch5_Turkey_Hunts
 				this.btnDelete.Enabled = true;
 				this.btnSave.Enabled = false;
 				this.HuntBinder.CancelCurrentEdit();
+				this.Position_Changed(sender, e);
 			}
 		}
 
@@ -1405,6 +1426,11 @@ namespace Ch5_Turkey_Hunts
 			this.btnEdit.Enabled = false;
 			this.btnSave.Enabled = true;
 			this.btnAdd.Text = "&Cancel";
+			// Keep the old values for Cancel
+			if (this.HuntBinder.Count > 0)
+			{
+				((IEditableObject)this.HuntBinder.Current).BeginEdit();
+			}
 			// Set focus to the date field
 			this.txtDate.Focus();
 		}
