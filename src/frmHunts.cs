@@ -1194,6 +1194,7 @@ namespace Ch5_Turkey_Hunts
 			this.daStates.Fill(this.DsStates1);
 			// Position combo box
 			this.cboState.SelectedIndex = -1;
+			this.cboState.Text = "";
 			this.mblnListLoaded = true;
 			this.LockControls();
 			this.btnDelete.Enabled = false;

@@ -35,6 +35,7 @@ namespace Ch5_Turkey_Hunts
 			Assert.Equal(50, state.Items.Count);
 			Assert.Equal("Alabama", state.GetItemText(state.Items[0]));
 			Assert.Equal(-1, state.SelectedIndex);
+			Assert.Equal("", state.Text);
 			Assert.True(this.Get<TextBox>("txtDate").ReadOnly && this.Get<TextBox>("txtHost").ReadOnly);
 			Assert.False(this.Get<ComboBox>("cboTurkey").Enabled || this.Get<CheckBox>("chkOutfitter").Enabled);
 			foreach (string name in new string[] { "btnAdd", "btnEdit", "btnSave", "btnDelete", "Button1", "btnNext", "btnSav" })
