@@ -166,9 +166,7 @@ namespace Ch5_Turkey_Hunts
 		{
 			this.AddHunt("TX", "2026-04-01", "Ann");
 			this.Choose("Texas");
-			this.Click("btnEdit");
-			this.Type("txtHost", "Saved");
-			this.Click("btnSave");
+			this.EditHost("Saved");
 			Assert.Equal("Save Changes", this.Answer(delegate { this.Click("btnSav"); }, "Yes"));
 			Assert.True(this.form.IsDisposed);
 
@@ -182,9 +180,7 @@ namespace Ch5_Turkey_Hunts
 		{
 			this.AddHunt("TX", "2026-04-01", "Ann");
 			this.Choose("Texas");
-			this.Click("btnEdit");
-			this.Type("txtHost", "Lost");
-			this.Click("btnSave");
+			this.EditHost("Lost");
 			this.Answer(new MethodInvoker(this.form.Menu.MenuItems[0].MenuItems[0].PerformClick), "No");
 			this.Restart();
 			this.Choose("Texas");
@@ -247,6 +243,13 @@ namespace Ch5_Turkey_Hunts
 			Button button = this.Get<Button>(name);
 			button.Focus();
 			button.PerformClick();
+		}
+
+		private void EditHost(string host)
+		{
+			this.Click("btnEdit");
+			this.Type("txtHost", host);
+			this.Click("btnSave");
 		}
 
 		private void AssertRecord(string host, string recordInfo)
