@@ -1213,6 +1213,23 @@ namespace Ch5_Turkey_Hunts
 		{
 			if (this.mblnListLoaded == true)
 			{
+				// Check for unsaved changes before they are cleared
+				if (this.DsHunts1.HasChanges() == true)
+				{
+					DialogResult result = MessageBox.Show("Do you wish to save changes to the Hunts table?", "Save Changes", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+					if (result == DialogResult.Yes)
+					{
+						this.saveit();
+						// Stay with the state whose changes could not be saved
+						if (this.DsHunts1.HasChanges() == true)
+						{
+							this.mblnListLoaded = false;
+							this.cboState.SelectedValue = RuntimeHelpers.GetObjectValue(this.daHunts.SelectCommand.Parameters["State"].Value);
+							this.mblnListLoaded = true;
+							return;
+						}
+					}
+				}
 				// Clear dsHunts and fill with new data
 				this.DsHunts1.Clear();
 				this.daHunts.SelectCommand.Parameters["State"].Value = RuntimeHelpers.GetObjectValue(this.cboState.SelectedValue);
@@ -1292,6 +1309,8 @@ namespace Ch5_Turkey_Hunts
 				if (result == DialogResult.Yes)
 				{
 					this.saveit();
+					// Stay open when the changes could not be saved
+					e.Cancel = this.DsHunts1.HasChanges();
 				}
 			}
 		}
@@ -1449,6 +1468,8 @@ namespace Ch5_Turkey_Hunts
 				Exception exc = ex;
 				MessageBox.Show("The following error occurred:  " + exc.Message, "Save Changes to Dataset Error");
 				ProjectData.ClearProjectError();
+				// Keep the fields open to mend or cancel
+				return;
 			}
 			this.LockControls();
 			this.EnableNavigation();

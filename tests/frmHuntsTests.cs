@@ -61,10 +61,14 @@ namespace Ch5_Turkey_Hunts
 			Assert.True(this.Get<CheckBox>("chkOutfitter").Checked);
 			Assert.True(this.Get<Button>("btnEdit").Enabled && this.Get<Button>("btnNext").Enabled);
 
-			this.Choose("Ohio");
+			// Changes are offered for saving before another state is shown
+			this.EditHost("Kept");
+			Assert.Equal("Save Changes", this.Answer(delegate { this.Choose("Ohio"); }, "Yes"));
 			Assert.Equal("", this.Get<TextBox>("txtDate").Text + this.Get<TextBox>("txtHost").Text + this.Get<ComboBox>("cboTurkey").Text);
 			Assert.False(this.Get<CheckBox>("chkOutfitter").Checked);
 			Assert.Equal("No records", this.Get<Label>("lblRecordInfo").Text);
+			this.Choose("Texas");
+			this.AssertRecord("Kept", "Record 1 of 2");
 		}
 
 		[Fact]
@@ -191,7 +195,12 @@ namespace Ch5_Turkey_Hunts
 			this.Click("btnAdd");
 			this.Type("txtDate", "4/1/2026");
 			this.Click("btnSave");
+			// The hunt that could not be saved stays on screen
+			Assert.Equal("Save Changes, Database Update Error", this.Answer(delegate { this.Choose("Texas"); }, "Yes", "OK"));
+			Assert.Equal("OH", this.Get<ComboBox>("cboState").SelectedValue);
 			Assert.Equal("Save Changes, Database Update Error", this.Answer(new MethodInvoker(this.form.Close), "Yes", "OK"));
+			Assert.False(this.form.IsDisposed);
+			this.AssertRecord("", "Record 1 of 1");
 		}
 
 		private void Restart()
