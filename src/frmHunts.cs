@@ -1213,22 +1213,16 @@ namespace Ch5_Turkey_Hunts
 		{
 			if (this.mblnListLoaded == true)
 			{
-				// Check for unsaved changes before they are cleared
-				if (this.DsHunts1.HasChanges() == true)
+				// Check for unsaved changes before they are cleared, as on closing
+				System.ComponentModel.CancelEventArgs saving = new System.ComponentModel.CancelEventArgs();
+				this.frmHunts_Closing(sender, saving);
+				// Stay with the state whose changes could not be saved
+				if (saving.Cancel == true)
 				{
-					DialogResult result = MessageBox.Show("Do you wish to save changes to the Hunts table?", "Save Changes", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
-					if (result == DialogResult.Yes)
-					{
-						this.saveit();
-						// Stay with the state whose changes could not be saved
-						if (this.DsHunts1.HasChanges() == true)
-						{
-							this.mblnListLoaded = false;
-							this.cboState.SelectedValue = RuntimeHelpers.GetObjectValue(this.daHunts.SelectCommand.Parameters["State"].Value);
-							this.mblnListLoaded = true;
-							return;
-						}
-					}
+					this.mblnListLoaded = false;
+					this.cboState.SelectedValue = RuntimeHelpers.GetObjectValue(this.daHunts.SelectCommand.Parameters["State"].Value);
+					this.mblnListLoaded = true;
+					return;
 				}
 				// Clear dsHunts and fill with new data
 				this.DsHunts1.Clear();
