@@ -17,7 +17,7 @@ namespace Ch5_Turkey_Hunts
 		private System.Data.OleDb.OleDbCommand _OleDbInsertCommand2;
 		private System.Windows.Forms.ComboBox _cboStateCode;
 		private System.Windows.Forms.Button _btnDelete;
-		private System.Windows.Forms.Button _btnSav;
+		private System.Windows.Forms.Button _btnExit;
 		private System.Windows.Forms.Button _btnSave;
 		private System.Data.OleDb.OleDbCommand _OleDbSelectCommand1;
 		private System.Windows.Forms.Button _btnEdit;
@@ -43,7 +43,7 @@ namespace Ch5_Turkey_Hunts
 		private System.Windows.Forms.TextBox _txtDate;
 		private System.Windows.Forms.Button _btnNext;
 		private System.Windows.Forms.GroupBox _grpNavigation;
-		private System.Windows.Forms.Button _Button1;
+		private System.Windows.Forms.Button _btnPrevious;
 		private System.Data.OleDb.OleDbCommand _OleDbUpdateCommand2;
 		private System.Windows.Forms.MenuItem _mnuFile;
 		private System.Windows.Forms.Label _lblRecordInfo;
@@ -79,8 +79,8 @@ namespace Ch5_Turkey_Hunts
 			this.OleDbUpdateCommand1 = new System.Data.OleDb.OleDbCommand();
 			this.btnNext = new System.Windows.Forms.Button();
 			this.grpNavigation = new System.Windows.Forms.GroupBox();
-			this.btnSav = new System.Windows.Forms.Button();
-			this.Button1 = new System.Windows.Forms.Button();
+			this.btnExit = new System.Windows.Forms.Button();
+			this.btnPrevious = new System.Windows.Forms.Button();
 			this.lblRecordInfo = new System.Windows.Forms.Label();
 			this.MainMenu1 = new System.Windows.Forms.MainMenu();
 			this.mnuFile = new System.Windows.Forms.MenuItem();
@@ -319,8 +319,8 @@ namespace Ch5_Turkey_Hunts
 			// 
 			// grpNavigation
 			// 
-			this.grpNavigation.Controls.Add(this.btnSav);
-			this.grpNavigation.Controls.Add(this.Button1);
+			this.grpNavigation.Controls.Add(this.btnExit);
+			this.grpNavigation.Controls.Add(this.btnPrevious);
 			this.grpNavigation.Controls.Add(this.btnNext);
 			this.grpNavigation.Location = new System.Drawing.Point(16, 208);
 			this.grpNavigation.Name = "grpNavigation";
@@ -328,21 +328,21 @@ namespace Ch5_Turkey_Hunts
 			this.grpNavigation.TabIndex = 10;
 			this.grpNavigation.TabStop = false;
 			// 
-			// btnSav
+			// btnExit
 			// 
-			this.btnSav.Location = new System.Drawing.Point(168, 16);
-			this.btnSav.Name = "btnSav";
-			this.btnSav.Size = new System.Drawing.Size(64, 23);
-			this.btnSav.TabIndex = 11;
-			this.btnSav.Text = "E&xit";
+			this.btnExit.Location = new System.Drawing.Point(168, 16);
+			this.btnExit.Name = "btnExit";
+			this.btnExit.Size = new System.Drawing.Size(64, 23);
+			this.btnExit.TabIndex = 11;
+			this.btnExit.Text = "E&xit";
 			// 
-			// Button1
+			// btnPrevious
 			// 
-			this.Button1.Location = new System.Drawing.Point(8, 16);
-			this.Button1.Name = "Button1";
-			this.Button1.Size = new System.Drawing.Size(64, 24);
-			this.Button1.TabIndex = 10;
-			this.Button1.Text = "&Previous";
+			this.btnPrevious.Location = new System.Drawing.Point(8, 16);
+			this.btnPrevious.Name = "btnPrevious";
+			this.btnPrevious.Size = new System.Drawing.Size(64, 24);
+			this.btnPrevious.TabIndex = 10;
+			this.btnPrevious.Text = "&Previous";
 			// 
 			// lblRecordInfo
 			// 
@@ -912,23 +912,23 @@ namespace Ch5_Turkey_Hunts
 			}
 		}
 
-		internal virtual System.Windows.Forms.Button Button1
+		internal virtual System.Windows.Forms.Button btnPrevious
 		{
 			get
 			{
-				return this._Button1;
+				return this._btnPrevious;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._Button1 != null)
+				if (this._btnPrevious != null)
 				{
-					this._Button1.Click -= new System.EventHandler(this.btnPrevious_Click);
+					this._btnPrevious.Click -= new System.EventHandler(this.btnPrevious_Click);
 				}
-				this._Button1 = value;
-				if (this._Button1 != null)
+				this._btnPrevious = value;
+				if (this._btnPrevious != null)
 				{
-					this._Button1.Click += new System.EventHandler(this.btnPrevious_Click);
+					this._btnPrevious.Click += new System.EventHandler(this.btnPrevious_Click);
 				}
 			}
 		}
@@ -1093,23 +1093,23 @@ namespace Ch5_Turkey_Hunts
 			}
 		}
 
-		internal virtual System.Windows.Forms.Button btnSav
+		internal virtual System.Windows.Forms.Button btnExit
 		{
 			get
 			{
-				return this._btnSav;
+				return this._btnExit;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
-				if (this._btnSav != null)
+				if (this._btnExit != null)
 				{
-					this._btnSav.Click -= new System.EventHandler(this.btnExit_Click);
+					this._btnExit.Click -= new System.EventHandler(this.btnExit_Click);
 				}
-				this._btnSav = value;
-				if (this._btnSav != null)
+				this._btnExit = value;
+				if (this._btnExit != null)
 				{
-					this._btnSav.Click += new System.EventHandler(this.btnExit_Click);
+					this._btnExit.Click += new System.EventHandler(this.btnExit_Click);
 				}
 			}
 		}

@@ -38,7 +38,7 @@ namespace Ch5_Turkey_Hunts
 			Assert.Equal("", state.Text);
 			Assert.True(this.Get<TextBox>("txtDate").ReadOnly && this.Get<TextBox>("txtHost").ReadOnly);
 			Assert.False(this.Get<ComboBox>("cboTurkey").Enabled || this.Get<CheckBox>("chkOutfitter").Enabled);
-			foreach (string name in new string[] { "btnAdd", "btnEdit", "btnSave", "btnDelete", "Button1", "btnNext", "btnSav" })
+			foreach (string name in new string[] { "btnAdd", "btnEdit", "btnSave", "btnDelete", "btnPrevious", "btnNext", "btnExit" })
 			{
 				Assert.False(this.Get<Button>(name).Enabled, name);
 			}
@@ -78,14 +78,14 @@ namespace Ch5_Turkey_Hunts
 			this.AddHunt("TX", "2026-04-02", "Bob");
 			this.AddHunt("TX", "2026-04-03", "Cy");
 			this.Choose("Texas");
-			this.Click("Button1");
+			this.Click("btnPrevious");
 			this.AssertRecord("Ann", "Record 1 of 3");
 			this.Click("btnNext");
 			this.AssertRecord("Bob", "Record 2 of 3");
 			this.Click("btnNext");
 			this.Click("btnNext");
 			this.AssertRecord("Cy", "Record 3 of 3");
-			this.Click("Button1");
+			this.Click("btnPrevious");
 			this.AssertRecord("Bob", "Record 2 of 3");
 		}
 
@@ -171,7 +171,7 @@ namespace Ch5_Turkey_Hunts
 			this.AddHunt("TX", "2026-04-01", "Ann");
 			this.Choose("Texas");
 			this.EditHost("Saved");
-			Assert.Equal("Save Changes", this.Answer(delegate { this.Click("btnSav"); }, "Yes"));
+			Assert.Equal("Save Changes", this.Answer(delegate { this.Click("btnExit"); }, "Yes"));
 			Assert.True(this.form.IsDisposed);
 
 			this.Restart();
