@@ -7,8 +7,6 @@ namespace Ch5_Turkey_Hunts
 	using System.Data;
 	using System.Data.OleDb;
 	using System.Runtime.CompilerServices;
-	using Microsoft.VisualBasic;
-	using Microsoft.VisualBasic.CompilerServices;
 
 	public class frmHunts : System.Windows.Forms.Form
 	{
@@ -1161,7 +1159,6 @@ namespace Ch5_Turkey_Hunts
 		}
 
 		public frmHunts()
-			: base()
 		{
 			this.Load += new System.EventHandler(this.frmHunts_Load);
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.frmHunts_Closing);
@@ -1206,7 +1203,7 @@ namespace Ch5_Turkey_Hunts
 			this.HuntBinder.PositionChanged += new System.EventHandler(this.Position_Changed);
 
 			// Simulate position event to indicate position change
-			this.Position_Changed(RuntimeHelpers.GetObjectValue(sender), e);
+			this.Position_Changed(sender, e);
 		}
 
 		private void cboState_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1220,13 +1217,13 @@ namespace Ch5_Turkey_Hunts
 				if (saving.Cancel == true)
 				{
 					this.mblnListLoaded = false;
-					this.cboState.SelectedValue = RuntimeHelpers.GetObjectValue(this.daHunts.SelectCommand.Parameters["State"].Value);
+					this.cboState.SelectedValue = this.daHunts.SelectCommand.Parameters["State"].Value;
 					this.mblnListLoaded = true;
 					return;
 				}
 				// Clear dsHunts and fill with new data
 				this.DsHunts1.Clear();
-				this.daHunts.SelectCommand.Parameters["State"].Value = RuntimeHelpers.GetObjectValue(this.cboState.SelectedValue);
+				this.daHunts.SelectCommand.Parameters["State"].Value = this.cboState.SelectedValue;
 				this.daHunts.Fill(this.DsHunts1);
 
 				// Reset binding
@@ -1246,7 +1243,7 @@ namespace Ch5_Turkey_Hunts
 
 			if (cmgr.Position > 0)
 			{
-				cmgr.Position = checked(cmgr.Position - 1);
+				cmgr.Position = cmgr.Position - 1;
 			}
 		}
 
@@ -1254,9 +1251,9 @@ namespace Ch5_Turkey_Hunts
 		{
 			// Move to the next record
 			BindingManagerBase cmgr = this.HuntBinder;
-			if (cmgr.Position < checked(cmgr.Count - 1))
+			if (cmgr.Position < cmgr.Count - 1)
 			{
-				cmgr.Position = checked(cmgr.Position + 1);
+				cmgr.Position = cmgr.Position + 1;
 			}
 		}
 
@@ -1353,12 +1350,9 @@ namespace Ch5_Turkey_Hunts
 				this.daHunts.Update(this.DsHunts1, "Hunts");
 				this.DsHunts1.AcceptChanges();
 			}
-			catch (Exception ex)
+			catch (Exception exc)
 			{
-				ProjectData.SetProjectError(ex);
-				Exception exc = ex;
 				MessageBox.Show("The following error occurred:  " + exc.Message, "Database Update Error");
-				ProjectData.ClearProjectError();
 			}
 		}
 		private void UnlockControls()
@@ -1378,7 +1372,7 @@ namespace Ch5_Turkey_Hunts
 
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
-			if (StringType.StrCmp(this.btnAdd.Text, "&Add", false) == 0)
+			if (this.btnAdd.Text == "&Add")
 			{
 				// Set buttons for updating
 				this.DisableNavigation();
@@ -1420,12 +1414,9 @@ namespace Ch5_Turkey_Hunts
 					this.HuntBinder.RemoveAt(this.HuntBinder.Position);
 					this.saveit();
 				}
-				catch (Exception ex)
+				catch (Exception exc)
 				{
-					ProjectData.SetProjectError(ex);
-					Exception exc = ex;
 					MessageBox.Show("The following error occurred:  " + exc.Message, "Database Deletion Error");
-					ProjectData.ClearProjectError();
 				}
 			}
 		}
@@ -1456,12 +1447,9 @@ namespace Ch5_Turkey_Hunts
 			{
 				this.HuntBinder.EndCurrentEdit();
 			}
-			catch (Exception ex)
+			catch (Exception exc)
 			{
-				ProjectData.SetProjectError(ex);
-				Exception exc = ex;
 				MessageBox.Show("The following error occurred:  " + exc.Message, "Save Changes to Dataset Error");
-				ProjectData.ClearProjectError();
 				// Keep the fields open to mend or cancel
 				return;
 			}
