@@ -7,7 +7,6 @@ namespace Ch5_Turkey_Hunts
 	public class dsHunts : System.Data.DataSet
 	{
 		public dsHunts()
-			: base()
 		{
 			DataTable table = this.Tables.Add("Hunts");
 			table.Columns.Add("Host", typeof(string)).MaxLength = 50;

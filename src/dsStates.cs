@@ -7,7 +7,6 @@ namespace Ch5_Turkey_Hunts
 	public class dsStates : System.Data.DataSet
 	{
 		public dsStates()
-			: base()
 		{
 			DataTable table = this.Tables.Add("States");
 			table.Columns.Add("StateName", typeof(string)).MaxLength = 15;
